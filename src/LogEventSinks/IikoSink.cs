@@ -1,6 +1,7 @@
 namespace Plugin.Extension.LogEventSinks
 {
     using System;
+    using System.Globalization;
     using Resto.Front.Api;
     using Serilog.Core;
     using Serilog.Events;
@@ -20,7 +21,7 @@ namespace Plugin.Extension.LogEventSinks
         
         public void Emit(LogEvent logEvent)
         {
-            var message = logEvent.RenderMessage(_formatProvider);
+            var message = logEvent.RenderMessage(_formatProvider ?? CultureInfo.CurrentCulture);
 
             // The exception object is passed on only for Error events; at every other level only
             // the message text reaches the host log.
