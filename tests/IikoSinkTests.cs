@@ -34,9 +34,11 @@ namespace Plugin.Extension.Tests
                 logger.Error("Sync failed");
                 logger.Information("Started");
                 logger.Debug("Details");
+                logger.Warning("Low paper");
+                logger.Fatal(new InvalidOperationException("disk"), "Crashed");
             });
 
-            Assert.Equal(new[] { "ERROR Payment failed boom", "ERROR Sync failed", "INFO Started", "WARN Details" }, lines);
+            Assert.Equal(new[] { "ERROR Payment failed boom", "ERROR Sync failed", "INFO Started", "INFO Details", "WARN Low paper", "ERROR Crashed disk" }, lines);
         }
 
         [Fact]

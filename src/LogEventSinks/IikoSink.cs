@@ -23,19 +23,19 @@ namespace Plugin.Extension.LogEventSinks
         {
             var message = logEvent.RenderMessage(_formatProvider ?? CultureInfo.CurrentCulture);
 
-            // The exception object is passed on only for Error events; at every other level only
-            // the message text reaches the host log.
-            if (logEvent.Level == LogEventLevel.Error && logEvent.Exception != null)
+            // The exception object is passed on only for Error and Fatal events; at every other level
+            // only the message text reaches the host log.
+            if (logEvent.Level >= LogEventLevel.Error && logEvent.Exception != null)
             {
                 PluginContext.Log.Error(message, logEvent.Exception);
             }
                 
-            else if (logEvent.Level == LogEventLevel.Error)
+            else if (logEvent.Level >= LogEventLevel.Error)
             {
                 PluginContext.Log.Error(message);
             }
 
-            else if (logEvent.Level == LogEventLevel.Information)
+            else if (logEvent.Level <= LogEventLevel.Information)
             {
                 PluginContext.Log.Info(message);
             }
